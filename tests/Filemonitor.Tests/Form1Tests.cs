@@ -69,14 +69,22 @@ namespace Filemonitor.Tests
         }
 
         /// <summary>
-        /// Waits, pumping the form's messages, for a log line holding text, and returns that line's colour.
+        /// Pumps the form's messages for the given seconds, or until the log holds text.
+        /// </summary>
+        bool PumpUntilLogged(string text, int seconds)
+        {
+            var until = DateTime.Now.AddSeconds(seconds);
+            while (!Log.Text.Contains(text) && DateTime.Now < until)
+                Application.DoEvents();
+            return Log.Text.Contains(text);
+        }
+
+        /// <summary>
+        /// Waits for a log line holding text, and returns that line's colour.
         /// </summary>
         Color WaitForLine(string text)
         {
-            var until = DateTime.Now.AddSeconds(10);
-            while (!Log.Text.Contains(text) && DateTime.Now < until)
-                Application.DoEvents();
-            Assert.True(Log.Text.Contains(text), Log.Text);
+            Assert.True(PumpUntilLogged(text, 10), Log.Text);
             Log.Select(Log.Text.IndexOf(text), text.Length);
             var color = Log.SelectionColor;
             // The next handler colours the selection, so the caret goes back to the end where it found it.
@@ -159,10 +167,7 @@ namespace Filemonitor.Tests
             Assert.Equal("开启", Find<Button>("Start_btn").Text);
 
             File.WriteAllText(Path.Combine(folder, "late.txt"), "a");
-            var until = DateTime.Now.AddSeconds(2);
-            while (DateTime.Now < until)
-                Application.DoEvents();
-            Assert.DoesNotContain("late.txt", Log.Text);
+            Assert.False(PumpUntilLogged("late.txt", 2), Log.Text);
         }
 
         [Fact]
